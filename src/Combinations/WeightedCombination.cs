@@ -1,0 +1,118 @@
+using IXVEVO.CALLEMEX.Tools.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace IXVEVO.CALLEMEX.Tools.Combinations
+{
+    /// <summary>
+    /// Builds GenerateCount cases, each picking one option per feature at random in proportion to
+    /// its weight.
+    /// </summary>
+    public class WeightedCombination : ICombination
+    {
+        public int GenerateCount { get; set; }
+
+        public Dictionary<FeatureElement, List<WeightedOption>> TargetOptions { get; set; }
+        public List<CombinationTC> TestCases { get; private set; }
+
+        public WeightedCombination()
+        {
+            TargetOptions = new Dictionary<FeatureElement, List<WeightedOption>>();
+            TestCases = new List<CombinationTC>();
+        }
+
+
+        public void GenerateCombination()
+        {
+            TestCases = new List<CombinationTC>();
+
+            for (int i = 1; i <= GenerateCount; i++)
+            {
+                var tc = new CombinationTC(i);
+                foreach (var f in TargetOptions)
+                {
+                    // Ranges are recomputed for each case though weights do not change between
+                    // cases.
+                    WeightedOption.CalculateWeightFactor(f.Value);
+                    tc.Options.Add(WeightedOption.SelectElementByWeighted(f.Value, i));
+                }
+                TestCases.Add(tc);
+            }
+
+
+        }
+
+        public Dictionary<string, string> GetVarialbes()
+        {
+            var exvars = new Dictionary<string, string>();
+            foreach (var custom in TargetOptions.Keys.Where(f => f.IsCustom).Cast<UserCustomFeatureElement>().ToList())
+            {
+                exvars[custom.VariableName] = custom.DisplayName;
+            }
+            var vars = exvars.Union(CombinationTC.Variables).ToDictionary(k => k.Key, v => v.Value);
+            CombinationTC.Variables = vars;
+            return vars;
+        }
+
+
+        /// <summary>
+        /// An option with an integer weight and the slice of 1..total it wins on.
+        /// </summary>
+        public class WeightedOption
+        {
+            public OptionElement Option { get; set; }
+            
+            public int WeightInput { get; set; }
+            public int WeightPercent { get; set; }
+            public Tuple<int, int> SelectionRange { get; set; }
+            public WeightedOption(OptionElement option)
+            {
+                Option = option;
+            }
+
+            /// <summary>
+            /// Gives each option a consecutive range as wide as its weight. Weights 2, 3, 5 give
+            /// 1-2, 3-5, 6-10 and percents 20, 30, 50. A zero total makes the percent divide by
+            /// zero.
+            /// </summary>
+            public static void CalculateWeightFactor(List<WeightedOption> options)
+            {
+                int totalWeight = options.Sum(s => s.WeightInput);
+                int start = 1;
+                foreach (var opt in options)
+                {
+                    // Truncated, so the percents may add up to less than 100.
+                    opt.WeightPercent = (int)(((double)opt.WeightInput / totalWeight) * 100);
+                    int s = start;
+                    int e = start + (opt.WeightInput - 1);
+
+                    opt.SelectionRange = new Tuple<int, int>(s, e);
+                    start = e + 1;
+                }
+            }
+
+            public static OptionElement SelectElementByWeighted(List<WeightedOption> options, int seed)
+            {
+                int totalWeight = options.Sum(s => s.WeightInput);
+                // The seed mixes clock ticks with the case number, so cases made in the same tick
+                // still differ. Draws 1..total inclusive.
+                int random = new Random((int)DateTime.Now.Ticks + seed).Next(1, totalWeight + 1);
+
+                foreach (var opt in options)
+                {
+                    if (random >= opt.SelectionRange.Item1 && random <= opt.SelectionRange.Item2)
+                    {
+                        return opt.Option;
+                    }
+                }
+                // Reached only when no range holds the draw, such as when all weights are zero.
+                return null;
+            }
+
+
+        }
+    }
+
+
+}
