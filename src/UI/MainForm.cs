@@ -53,9 +53,9 @@ namespace IXVEVO.CALLEMEX.Tools.UI
         private void ResetToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Reset discards all step controls and their entered data by creating a fresh manager,
-            // but leaves the menu checks as they were while forcing the type back to "Basic".
+            // and checks Basic TC Generation again, which sets the type back to "Basic".
             _controlManager = new ControlManager(this);
-            _controlManager.CombinationControlType = "Basic";
+            GenerationTypeMenuSubToolStripMenuItem_Click(basicTCGenerationToolStripMenuItem, e);
             ChangeControl(_controlManager.CurrentControl);
         }
 

@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace IXVEVO.CALLEMEX.Tools.UI.Controls
 {
-    public partial class BasicRandomCombinationControl : CombinationControlBase, ICombinationControl
+    public partial class BasicRandomCombinationControl : CombinationControlBase, ICombinationControl, ISeqeunceControl
     {
         private ControlManager _controlManager;
         private BasicRandomCombination _combination;

@@ -1,6 +1,5 @@
 using IXVEVO.CALLEMEX.Tools.Combinations;
 using IXVEVO.CALLEMEX.Tools.Models;
-using IXVEVO.CALLEMEX.Tools.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -55,8 +55,9 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
         }
 
         /// <summary>
-        /// Does nothing here; BasicRandomCombinationControl declares its own SetManager, which
-        /// hides this one, so a call through a base-typed reference lands here.
+        /// Does nothing here; each page lists ISeqeunceControl again with its own SetManager, which
+        /// the manager calls through that interface. A call through a base-typed reference lands
+        /// here.
         /// </summary>
         public void SetManager(ControlManager manager)
         {

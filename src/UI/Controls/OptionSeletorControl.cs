@@ -113,7 +113,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
 
             // A feature is listed only if its selection type is known and it has at least one
             // option. All other features are never shown.
-            foreach (var feature in printCapability.GetFeatureList())
+            foreach (FeatureElement feature in printCapability.GetFeatureList())
             {
                 feature.SetSelectionType(hallasanController.GetSelectionType(feature));
                 if (!feature.SelectionType.Equals(SelectionType.UnKnown))

@@ -28,6 +28,11 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             return null;
         }
 
+        public Dictionary<string, string> GetVariables()
+        {
+            return null;
+        }
+
         public UserControl GetUserControl()
         {
             return this;

@@ -1,0 +1,91 @@
+using IXVEVO.CALLEMEX.Tools.UI;
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TestScriptAutoGenerator.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would: MainForm created as Program creates it and
+    /// shown, buttons clicked, dialogs answered from a timer while they are modal.
+    /// </summary>
+    static class Ui
+    {
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        public static MainForm Start()
+        {
+            var form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static ControlManager Manager(MainForm form)
+        {
+            return Get<ControlManager>(form, "_controlManager");
+        }
+
+        public static Control Page(MainForm form)
+        {
+            return Get<Panel>(form, "panelContainer").Controls[0];
+        }
+
+        public static void Click(Control page, string button)
+        {
+            Get<Button>(page, button).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// A click on any control, as the mouse gives it.
+        /// </summary>
+        public static void ClickOn(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        public static void Load(MainForm form, string queue)
+        {
+            var page = Page(form);
+            Get<ComboBox>(page, "comboBoxPrintQueue").Text = queue;
+            Click(page, "buttonLoad");
+        }
+
+        public static string[] Cards(Control page, string panel)
+        {
+            return Get<FlowLayoutPanel>(page, panel).Controls.Cast<Control>().Select(c => Get<Label>(c, "labelName").Text).ToArray();
+        }
+
+        /// <summary>
+        /// Runs the action on the first open form of type T once it shows, while a modal loop runs.
+        /// </summary>
+        public static void WhenOpen<T>(Action<T> action, Func<T, bool> which = null) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            var watch = Stopwatch.StartNew();
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (which == null || which(f)));
+                if (form != null || watch.Elapsed.TotalSeconds > 10)
+                {
+                    timer.Dispose();
+                    if (form != null)
+                    {
+                        action(form);
+                    }
+                }
+            };
+            timer.Start();
+        }
+    }
+}
