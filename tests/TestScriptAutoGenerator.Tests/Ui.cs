@@ -1,4 +1,5 @@
 using IXVEVO.CALLEMEX.Tools.UI;
+using IXVEVO.CALLEMEX.Tools.UI.Controls;
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -64,6 +65,62 @@ namespace TestScriptAutoGenerator.Tests
         public static string[] Cards(Control page, string panel)
         {
             return Get<FlowLayoutPanel>(page, panel).Controls.Cast<Control>().Select(c => Get<Label>(c, "labelName").Text).ToArray();
+        }
+
+        public static PrintFeatureControl Card(Control page, string panel, string feature)
+        {
+            return Get<FlowLayoutPanel>(page, panel).Controls.Cast<PrintFeatureControl>().Single(c => c.PrintFeature.Name == feature);
+        }
+
+        /// <summary>
+        /// Clicks the Generation Type menu item whose tag is given.
+        /// </summary>
+        public static void ChooseType(MainForm form, string tag)
+        {
+            Get<ToolStripMenuItem>(form, "generationTypeToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => (string)i.Tag == tag).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Step 1 as a user does it: the generation type, a Load, the features clicked in order, Next.
+        /// </summary>
+        public static MainForm StepTwo(string type, string queue, params string[] features)
+        {
+            var form = Start();
+            ChooseType(form, type);
+            Load(form, queue);
+            foreach (var feature in features)
+            {
+                ClickOn(Card(Page(form), "flowLayoutPanelAll", feature));
+            }
+            Click(Page(form), "buttonNext");
+            return form;
+        }
+
+        public static void AddCustom(MainForm form, string name, string variable, params string[] values)
+        {
+            WhenOpen<UserCustomFeatureInputForm>(dialog =>
+            {
+                Get<TextBox>(dialog, "textBoxName").Text = name;
+                Get<TextBox>(dialog, "textBoxVariable").Text = variable;
+                Get<TextBox>(dialog, "textBoxValues").Lines = values;
+                Click(dialog, "buttonOK");
+            });
+            Click(Page(form), "buttonAddCustom");
+        }
+
+        /// <summary>
+        /// Fills in the next Open or Save file dialog with the path and confirms it.
+        /// </summary>
+        public static void AnswerFileDialog(string path)
+        {
+            WhenOpen<Form>(dialog =>
+            {
+                var controls = dialog.Controls.Cast<Control>().ToList();
+                var button = controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open");
+                controls.OfType<ComboBox>().First(c => Math.Abs(c.Top - button.Top) < 10).Text = path;
+                button.PerformClick();
+            }, f => !(f is MainForm));
         }
 
         /// <summary>

@@ -86,8 +86,12 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             labelSeletedFeature.Text = _currentFeature.DisplayName + " (" + _currentFeature.Name + ")";
             buttonSelectall.Text = "Select All";
 
+            // Emptied first, so that Select All on a text feature finds no options of the feature
+            // shown before.
+            checkedListBoxOptions.Items.Clear();
+
             // Text features take a min-max range instead of a list of options, so only the range
-            // panel is shown and the check list is left as it was.
+            // panel is shown.
             if (_currentFeature.SelectionType.Equals(SelectionType.Text))
             {
                 checkedListBoxOptions.Visible = false;
@@ -101,8 +105,6 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             buttonSelectall.Visible = true;
             panelRangeCombination.Visible = false;
 
-
-            checkedListBoxOptions.Items.Clear();
             // Detached while the list is refilled: Items.Add with a checked state raises
             // ItemCheck, which would add the already-stored options to TargetOptions a second
             // time.
