@@ -151,6 +151,16 @@ namespace TestScriptAutoGenerator.Tests
                     Assert.Equal("7", tc.Options[1].AutomationID);
                 }
                 Assert.IsType<TestCaseTemplateControl>(Ui.Page(form));
+
+                // A text feature whose only value has no weight is left out too.
+                Ui.Click(Ui.Page(form), "buttonPrevious");
+                Ui.ClickOn(Ui.Card(page, "flowLayoutPanelFeature", "JobCopiesAllDocuments"));
+                Ui.Click(page, "buttonAddOption");
+                var weighted = Ui.Get<FlowLayoutPanel>(page, "flowLayoutPanelWeighted").Controls.Cast<WeightedInputControl>().ToList();
+                Assert.Equal(new[] { "7", "INPUT VALUE HERE" }, weighted.Select(i => Ui.Get<TextBox>(i, "textBoxOptionName").Text));
+                Ui.Get<NumericUpDown>(weighted[0], "numericUpDownWeightInput").Value = 0;
+                Ui.Click(page, "buttonNext");
+                Assert.All(Ui.Manager(form).Combination.TestCases, tc => Assert.Contains(tc.Options.Single().DisplayName, new[] { "A4", "Letter" }));
             }
         }
     }

@@ -147,10 +147,11 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
         private void ButtonNext_Click(object sender, EventArgs e)
         {
             // Keys are copied with ToList because entries are removed while looping; a feature
-            // with no weighted option is dropped so that generation never sees an empty list.
+            // with no option weighted above zero, such as a text value added but never weighted,
+            // is dropped so that generation never draws from an empty or all-zero list.
             foreach (var feature in _combination.TargetOptions.Keys.ToList())
             {
-                if (_combination.TargetOptions[feature].Count == 0)
+                if (!_combination.TargetOptions[feature].Any(w => w.WeightInput > 0))
                 {
                     _combination.TargetOptions.Remove(feature);
                 }
