@@ -49,9 +49,9 @@ namespace IXVEVO.CALLEMEX.Tools.UI
             // 
             // textBoxName
             // 
-            this.textBoxName.Location = new System.Drawing.Point(110, 12);
+            this.textBoxName.Location = new System.Drawing.Point(130, 12);
             this.textBoxName.Name = "textBoxName";
-            this.textBoxName.Size = new System.Drawing.Size(262, 20);
+            this.textBoxName.Size = new System.Drawing.Size(242, 20);
             this.textBoxName.TabIndex = 1;
             // 
             // labelVariable
@@ -65,9 +65,9 @@ namespace IXVEVO.CALLEMEX.Tools.UI
             // 
             // textBoxVariable
             // 
-            this.textBoxVariable.Location = new System.Drawing.Point(110, 38);
+            this.textBoxVariable.Location = new System.Drawing.Point(130, 38);
             this.textBoxVariable.Name = "textBoxVariable";
-            this.textBoxVariable.Size = new System.Drawing.Size(262, 20);
+            this.textBoxVariable.Size = new System.Drawing.Size(242, 20);
             this.textBoxVariable.TabIndex = 3;
             // 
             // labelValues
@@ -82,11 +82,11 @@ namespace IXVEVO.CALLEMEX.Tools.UI
             // textBoxValues
             // 
             this.textBoxValues.AcceptsReturn = true;
-            this.textBoxValues.Location = new System.Drawing.Point(110, 64);
+            this.textBoxValues.Location = new System.Drawing.Point(130, 64);
             this.textBoxValues.Multiline = true;
             this.textBoxValues.Name = "textBoxValues";
             this.textBoxValues.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.textBoxValues.Size = new System.Drawing.Size(262, 120);
+            this.textBoxValues.Size = new System.Drawing.Size(242, 120);
             this.textBoxValues.TabIndex = 5;
             // 
             // buttonOK
