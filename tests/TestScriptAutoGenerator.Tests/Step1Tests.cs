@@ -60,8 +60,7 @@ namespace TestScriptAutoGenerator.Tests
             {
                 Ui.Load(form, "Sample Inkjet XPS");
                 var page = Ui.Page(form);
-                var all = Ui.Get<FlowLayoutPanel>(page, "flowLayoutPanelAll");
-                var quality = all.Controls.Cast<PrintFeatureControl>().Single(c => c.PrintFeature.Name == "PageOutputQuality");
+                var quality = Ui.Card(page, "flowLayoutPanelAll", "PageOutputQuality");
                 Assert.Equal(SelectionType.Button, quality.PrintFeature.SelectionType);
 
                 Ui.ClickOn(Ui.Get<Label>(quality, "labelName"));
@@ -77,7 +76,7 @@ namespace TestScriptAutoGenerator.Tests
                 Assert.Empty(Ui.Cards(page, "flowLayoutPanelSelected"));
 
                 Ui.ClickOn(quality);
-                Ui.ClickOn(all.Controls.Cast<PrintFeatureControl>().Single(c => c.PrintFeature.Name == "PageMediaSize"));
+                Ui.ClickOn(Ui.Card(page, "flowLayoutPanelAll", "PageMediaSize"));
                 Ui.Click(page, "buttonNext");
                 var manager = Ui.Manager(form);
                 Assert.Equal(new[] { "PageOutputQuality", "PageMediaSize" }, manager.SelectedFeature.Select(f => f.Name));
