@@ -33,7 +33,9 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
                     // The seed comes from the clock tick count plus the case number, so features
                     // within one case share a seed and can draw from identical sequences.
                     var random = new Random((int)DateTime.Now.Ticks + n);
-                    if (tos.Key.SelectionType.Equals(SelectionType.Text))
+                    // A text feature with no range given is left out, as a feature with no
+                    // ticked option is.
+                    if (tos.Key.SelectionType.Equals(SelectionType.Text) && tos.Value.Count > 0)
                     {
                         //handling text value handling
                         var occurenceSize = random.Next(tos.Value[0].NumberRange.Item1, tos.Value[0].NumberRange.Item2 + 1);

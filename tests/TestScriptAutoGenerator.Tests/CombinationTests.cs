@@ -43,6 +43,20 @@ namespace TestScriptAutoGenerator.Tests
         }
 
         [Fact]
+        public void BasicRandomLeavesOutATextFeatureWithNoRange()
+        {
+            var paper = Feature("Paper", SelectionType.Combo, "A4", "A5");
+            var combination = new BasicRandomCombination { GenerateCount = 3 };
+            combination.TargetOptions[paper] = paper.GetChildren().Cast<OptionElement>().ToList();
+            combination.TargetOptions[Feature("Copies", SelectionType.Text)] = new List<OptionElement>();
+
+            combination.GenerateCombination();
+
+            Assert.Equal(new[] { 1, 2, 3 }, combination.TestCases.Select(c => c.TCNumber));
+            Assert.All(combination.TestCases, c => Assert.Same(paper, c.Options.Single().GetParent()));
+        }
+
+        [Fact]
         public void WeightFactorGivesConsecutiveRangesAndTruncatedPercents()
         {
             var options = new[] { 2, 0, 3, 5 }.Select(w => new WeightedOption(null) { WeightInput = w }).ToList();
