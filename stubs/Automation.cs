@@ -187,9 +187,9 @@ namespace System.Windows.Automation
         public static readonly AutomationPattern Pattern = new AutomationPattern("Toggle");
     }
 
-    public static class SynchronizedInputPatternIdentifiers
+    public static class ValuePattern
     {
-        public static readonly AutomationPattern Pattern = new AutomationPattern("SynchronizedInput");
+        public static readonly AutomationPattern Pattern = new AutomationPattern("Value");
     }
 
     public class InvokePattern

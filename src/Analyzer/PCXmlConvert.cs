@@ -71,9 +71,9 @@ namespace IXVEVO.CALLEMEX.Tools.Analyzer
                 case "Value":
                     string valuetype = node.Attributes["xsi:type"]?.Value.ToString() ?? string.Empty;
                     valuetype = valuetype.Split(':').Last();
-                    // Text value keeps only the part after the last colon, so prefixed names lose
-                    // their prefix.
-                    string value = node.InnerText.Split(':').Last();
+                    // A QName value keeps only the part after the last colon, so prefixed names
+                    // lose their prefix; other values are kept whole.
+                    string value = valuetype.Equals("QName") ? node.InnerText.Split(':').Last() : node.InnerText;
                     element = new ValueElement(valuetype, value, parent);
                     break;
                 default:

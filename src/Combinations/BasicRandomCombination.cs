@@ -10,6 +10,9 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
     /// </summary>
     public class BasicRandomCombination : ICombination
     {
+        // One generator serves every draw, so the features of a case are drawn independently.
+        private static readonly Random _random = new Random();
+
         public int GenerateCount { get; set; }
 
         public Dictionary<FeatureElement, List<OptionElement>> TargetOptions { get; set; }
@@ -30,15 +33,12 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
                 var testCase = new CombinationTC(n);
                 foreach (var tos in TargetOptions)
                 {
-                    // The seed comes from the clock tick count plus the case number, so features
-                    // within one case share a seed and can draw from identical sequences.
-                    var random = new Random((int)DateTime.Now.Ticks + n);
                     // A text feature with no range given is left out, as a feature with no
                     // ticked option is.
                     if (tos.Key.SelectionType.Equals(SelectionType.Text) && tos.Value.Count > 0)
                     {
                         //handling text value handling
-                        var occurenceSize = random.Next(tos.Value[0].NumberRange.Item1, tos.Value[0].NumberRange.Item2 + 1);
+                        var occurenceSize = _random.Next(tos.Value[0].NumberRange.Item1, tos.Value[0].NumberRange.Item2 + 1);
                         var option = new OptionElement("Range", tos.Key) { DisplayName = occurenceSize.ToString(), AutomationID = occurenceSize.ToString() };
                         testCase.Options.Add(option);
                     }
@@ -47,7 +47,7 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
                         if (tos.Value.Count > 0)
                         {
                             //generate random occduance size for each feature to combination
-                            var occurenceSize = random.Next(0, tos.Value.Count);
+                            var occurenceSize = _random.Next(0, tos.Value.Count);
                             var option = tos.Value.ElementAt(occurenceSize);
                             //add to combination
                             testCase.Options.Add(option);
@@ -69,9 +69,8 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
                 values[feature.VariableName] = feature.DisplayName;
             }
 
-            // Union removes only pairs equal in both key and value, so the same key with two
-            // different values makes ToDictionary throw.
-            values = values.Union(CombinationTC.Variables).ToDictionary(k=>k.Key, v=>v.Value);
+            // A key in both keeps the custom feature's description, which comes first.
+            values = values.Union(CombinationTC.Variables).GroupBy(k=>k.Key).ToDictionary(g=>g.Key, g=>g.First().Value);
             CombinationTC.Variables = values;
             return values;
         }

@@ -62,8 +62,7 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
         
         /// <summary>
         /// Adds each custom feature's variable name to the shared variables; custom keys come
-        /// first, so a matching default key is dropped by ToDictionary's first-wins-free Union only
-        /// when key and value both match, otherwise ToDictionary throws on a duplicate key.
+        /// first, and a key in both keeps the custom feature's description.
         /// </summary>
         public Dictionary<string, string> GetVarialbes()
         {
@@ -72,7 +71,7 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
             {
                 exvars[custom.VariableName] = custom.DisplayName;
             }
-            var vars = exvars.Union(CombinationTC.Variables).ToDictionary(k=>k.Key, v=>v.Value);
+            var vars = exvars.Union(CombinationTC.Variables).GroupBy(k=>k.Key).ToDictionary(g=>g.Key, g=>g.First().Value);
             CombinationTC.Variables = vars;
             return vars;
         }

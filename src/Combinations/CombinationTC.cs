@@ -15,10 +15,11 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
         public int TCNumber { get; set; }
         public List<OptionElement> Options { get; set; }
         /// <summary>
-        /// Static and shared by all cases; every constructor call resets it to the three built-in
-        /// placeholders, dropping any custom variables merged in earlier.
+        /// Static and shared by all cases; empty until the first case is made, then every
+        /// constructor call resets it to the three built-in placeholders, dropping any custom
+        /// variables merged in earlier.
         /// </summary>
-        public static Dictionary<string, string> Variables { get; set; }
+        public static Dictionary<string, string> Variables { get; set; } = new Dictionary<string, string>();
 
         public CombinationTC(int tcNumber)
         {

@@ -50,7 +50,8 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
             {
                 exvars[custom.VariableName] = custom.DisplayName;
             }
-            var vars = exvars.Union(CombinationTC.Variables).ToDictionary(k => k.Key, v => v.Value);
+            // A key in both keeps the custom feature's description, which comes first.
+            var vars = exvars.Union(CombinationTC.Variables).GroupBy(k => k.Key).ToDictionary(g => g.Key, g => g.First().Value);
             CombinationTC.Variables = vars;
             return vars;
         }
@@ -66,6 +67,8 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
             public int WeightInput { get; set; }
             public int WeightPercent { get; set; }
             public Tuple<int, int> SelectionRange { get; set; }
+            private static readonly Random _random = new Random();
+
             public WeightedOption(OptionElement option)
             {
                 Option = option;
@@ -95,9 +98,9 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
             public static OptionElement SelectElementByWeighted(List<WeightedOption> options, int seed)
             {
                 int totalWeight = options.Sum(s => s.WeightInput);
-                // The seed mixes clock ticks with the case number, so cases made in the same tick
-                // still differ. Draws 1..total inclusive.
-                int random = new Random((int)DateTime.Now.Ticks + seed).Next(1, totalWeight + 1);
+                // One generator serves every draw, so the features of a case are drawn
+                // independently. Draws 1..total inclusive.
+                int random = _random.Next(1, totalWeight + 1);
 
                 foreach (var opt in options)
                 {

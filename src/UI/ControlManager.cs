@@ -176,10 +176,9 @@ namespace IXVEVO.CALLEMEX.Tools.UI
             {
                 CurrentStep--;
             }
-            else
+
+            if (CurrentStep == 1)
             {
-                // HavePrevious is cleared only on a call made while already at step 1, not when
-                // stepping down to step 1.
                 HavePrevious = false;
             }
 

@@ -15,7 +15,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI
         {
             InitializeComponent();
             labelMessage.Text = string.Format("Reading the driver window \"{0}\"...",
-                driverWindow.GetCurrentPropertyValue(AutomationElement.NameProperty));
+                driverWindow?.GetCurrentPropertyValue(AutomationElement.NameProperty));
         }
 
         private void WaitingForm_Shown(object sender, EventArgs e)

@@ -113,7 +113,8 @@ namespace IXVEVO.CALLEMEX.Tools.WindowAutomation
         public SelectionType GetSelectionType(FeatureElement feature)
         {
             string autoID = feature.AutomationID;
-            var ele = HallasanAE.FindFirst(TreeScope.Descendants,
+            // With no driver window found, nothing is found and the type is UnKnown.
+            var ele = HallasanAE?.FindFirst(TreeScope.Descendants,
                   new PropertyCondition(System.Windows.Automation.AutomationElement.AutomationIdProperty,
                   autoID));
 
@@ -196,7 +197,7 @@ namespace IXVEVO.CALLEMEX.Tools.WindowAutomation
                     return SelectionType.Toggle;
                 }
 
-                if (ele.TryGetCurrentPattern(SynchronizedInputPatternIdentifiers.Pattern, out recPattern))
+                if (ele.TryGetCurrentPattern(ValuePattern.Pattern, out recPattern))
                 {
                     return SelectionType.Text;
                 }
@@ -211,16 +212,17 @@ namespace IXVEVO.CALLEMEX.Tools.WindowAutomation
 
         /// <summary>
         /// Closes the driver dialog by invoking its cancel control, waiting up to 10 seconds for
-        /// it.
+        /// it; with no cancel control that can be invoked, nothing is done.
         /// </summary>
         public void Close()
         {
+            object invoke = null;
             SelectElement(HallasanAE, new PropertyCondition(
                                  AutomationElement.AutomationIdProperty, "App.CANCEL"),
                                  TimeSpan.FromSeconds(10),
-                                 TreeScope.Subtree).TryGetCurrentPattern(InvokePattern.Pattern, out object invoke);
+                                 TreeScope.Subtree)?.TryGetCurrentPattern(InvokePattern.Pattern, out invoke);
 
-            (invoke as InvokePattern).Invoke();
+            (invoke as InvokePattern)?.Invoke();
         }
     }
 }

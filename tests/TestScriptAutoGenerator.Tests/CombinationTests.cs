@@ -105,22 +105,56 @@ namespace TestScriptAutoGenerator.Tests
         }
 
         [Fact]
+        public void FeaturesOfACaseAreDrawnIndependently()
+        {
+            var a = Feature("A", SelectionType.Combo, "1", "2", "3", "4");
+            var b = Feature("B", SelectionType.Combo, "1", "2", "3", "4");
+            var random = new BasicRandomCombination { GenerateCount = 400 };
+            var weighted = new WeightedCombination { GenerateCount = 400 };
+            foreach (var feature in new[] { a, b })
+            {
+                random.TargetOptions[feature] = feature.GetChildren().Cast<OptionElement>().ToList();
+                weighted.TargetOptions[feature] = feature.GetChildren().Cast<OptionElement>().Select(o => new WeightedOption(o) { WeightInput = 1 }).ToList();
+            }
+
+            foreach (var combination in new ICombination[] { random, weighted })
+            {
+                combination.GenerateCombination();
+                // Independent draws fill the 16 pairs of options evenly, about 25 times each, so
+                // the chi-square statistic stays well under 60.
+                var pairs = combination.TestCases.GroupBy(c => c.Options[0].Name + c.Options[1].Name).Select(g => g.Count()).ToList();
+                var chiSquare = pairs.Concat(Enumerable.Repeat(0, 16 - pairs.Count)).Sum(n => (n - 25.0) * (n - 25.0) / 25);
+                Assert.InRange(chiSquare, 0, 60);
+            }
+        }
+
+        [Fact]
         public void VariablesMergeACustomFeatureWithTheBuiltInOnes()
         {
             var custom = new UserCustomFeatureElement("Paper Kind", null) { DisplayName = "Paper Kind", VariableName = "paper kind" };
+            var note = new UserCustomFeatureElement("Note", null) { DisplayName = "Note", VariableName = "description" };
             var combinations = new ICombination[] { new BasicTestNoCombination(), new BasicRandomCombination(), new WeightedCombination() };
-            ((BasicTestNoCombination)combinations[0]).TargetOptions[custom] = new List<OptionElement>();
-            ((BasicRandomCombination)combinations[1]).TargetOptions[custom] = new List<OptionElement>();
-            ((WeightedCombination)combinations[2]).TargetOptions[custom] = new List<WeightedOption>();
+            foreach (var feature in new[] { custom, note })
+            {
+                ((BasicTestNoCombination)combinations[0]).TargetOptions[feature] = new List<OptionElement>();
+                ((BasicRandomCombination)combinations[1]).TargetOptions[feature] = new List<OptionElement>();
+                ((WeightedCombination)combinations[2]).TargetOptions[feature] = new List<WeightedOption>();
+            }
 
             foreach (var combination in combinations)
             {
                 new CombinationTC(1);
                 var variables = combination.GetVarialbes();
-                Assert.Equal(new[] { "[@PAPERKIND]", "[@OPTIONSETTING]", "[@TCNUMBER]", "[@DESCRIPTION]" }, variables.Keys);
+                Assert.Equal(new[] { "[@PAPERKIND]", "[@DESCRIPTION]", "[@OPTIONSETTING]", "[@TCNUMBER]" }, variables.Keys);
                 Assert.Equal("Paper Kind", variables["[@PAPERKIND]"]);
+                Assert.Equal("Note", variables["[@DESCRIPTION]"]);
                 Assert.Same(variables, CombinationTC.Variables);
             }
+
+            // In a program that has made no case yet, the variables still merge.
+            var fresh = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
+            fresh.DoCallBack(() => Assert.Empty(new BasicTestNoCombination().GetVarialbes()));
+            AppDomain.Unload(fresh);
         }
     }
 }

@@ -75,9 +75,11 @@ namespace TestScriptAutoGenerator.Tests
         [InlineData("Part.F", "Invoke ExpandCollapse Selection", false, SelectionType.Button)]
         [InlineData("Part.F", "ExpandCollapse Selection", false, SelectionType.Combo)]
         [InlineData("Part.F", "ExpandCollapse Toggle", false, SelectionType.Toggle)]
-        [InlineData("Part.F", "SynchronizedInput", false, SelectionType.Text)]
+        [InlineData("Part.F", "Value", false, SelectionType.Text)]
         [InlineData("Part.F", "ExpandCollapse Selection", true, SelectionType.UnKnown)]
-        [InlineData("Part.F", "Value", false, SelectionType.UnKnown)]
+        [InlineData("Part.F", "SynchronizedInput", false, SelectionType.UnKnown)]
+        // The first cancel control found can't be invoked, and Close does nothing.
+        [InlineData("App.CANCEL", "Toggle", false, SelectionType.UnKnown)]
         [InlineData("Option.First", "SelectionItem", false, SelectionType.Radio)]
         [InlineData("Option.First", "ExpandCollapse SelectionItem", false, SelectionType.UnKnown)]
         [InlineData("Option.First", "SelectionItem", true, SelectionType.UnKnown)]

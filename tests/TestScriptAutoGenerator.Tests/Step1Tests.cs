@@ -1,7 +1,9 @@
 using IXVEVO.CALLEMEX.Tools.Models;
 using IXVEVO.CALLEMEX.Tools.UI;
 using IXVEVO.CALLEMEX.Tools.UI.Controls;
+using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -45,12 +47,35 @@ namespace TestScriptAutoGenerator.Tests
                 var copies = (PrintFeatureControl)Ui.Get<FlowLayoutPanel>(page, "flowLayoutPanelAll").Controls[3];
                 Assert.Equal(new[] { "Number Range (1-999)" }, copies.PrintFeature.GetAvailableOptions());
 
-                for (var i = 0; i < 20 && Application.OpenForms.OfType<WaitingForm>().Any(); i++)
+                WaitingFormIsGone();
+
+                // A queue whose capabilities can't be read fails the Load, and the wait dialog
+                // still goes.
+                var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                Directory.CreateDirectory(Path.Combine(folder, "Gone Queue"));
+                File.WriteAllText(Path.Combine(folder, "Gone Queue", "Preferences.xml"), @"<Window><Control AutomationId=""App.CANCEL"" Patterns=""Invoke"" /></Window>");
+                Environment.SetEnvironmentVariable("PRINT_QUEUES_DIR", folder);
+                try
                 {
-                    Thread.Sleep(100);
+                    Assert.ThrowsAny<Exception>(() => Ui.Load(form, "Gone Queue"));
+                    Thread.Sleep(1000);
+                    WaitingFormIsGone();
                 }
-                Assert.Empty(Application.OpenForms.OfType<WaitingForm>());
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PRINT_QUEUES_DIR", null);
+                    Directory.Delete(folder, true);
+                }
             }
+        }
+
+        static void WaitingFormIsGone()
+        {
+            for (var i = 0; i < 20 && Application.OpenForms.OfType<WaitingForm>().Any(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Empty(Application.OpenForms.OfType<WaitingForm>());
         }
 
         [Fact]

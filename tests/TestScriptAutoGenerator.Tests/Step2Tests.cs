@@ -60,6 +60,7 @@ namespace TestScriptAutoGenerator.Tests
                 Ui.ClickOn(Ui.Card(page, "flowLayoutPanelFeature", "JobCopiesAllDocuments"));
                 Assert.True(Ui.Get<Panel>(page, "panelRangeCombination").Visible);
                 Ui.Get<TextBox>(page, "textBoxNumberRange").Text = "2-4";
+                Ui.Get<TextBox>(page, "textBoxNumberRange").Text = "99999999999-4";
                 Ui.Click(page, "buttonNext");
 
                 var cases = Ui.Manager(form).Combination.TestCases;
@@ -101,7 +102,11 @@ namespace TestScriptAutoGenerator.Tests
                 Ui.ClickOn(Ui.Card(page, "flowLayoutPanelFeature", "PageOrientation"));
                 Ui.Click(page, "buttonSelectall");
                 Ui.ClickOn(Ui.Card(page, "flowLayoutPanelFeature", "JobCopiesAllDocuments"));
-                Ui.Get<TextBox>(page, "textBoxNumberRange").Text = "2-3";
+                var range = Ui.Get<TextBox>(page, "textBoxNumberRange");
+                range.Text = "2-3";
+                // Text that is not a whole range leaves the range as it was.
+                range.Text = "-1-2 copies";
+                range.Text = "99999999999-3";
                 Ui.Click(page, "buttonNext");
 
                 var cases = Ui.Manager(form).Combination.TestCases;
@@ -115,6 +120,12 @@ namespace TestScriptAutoGenerator.Tests
                     Assert.Contains(picked[2], new[] { "2", "3" });
                 }
                 Assert.IsType<TestCaseTemplateControl>(Ui.Page(form));
+
+                // A reversed range holds no number, and the feature is left out.
+                Ui.Click(Ui.Page(form), "buttonPrevious");
+                range.Text = "5-2";
+                Ui.Click(page, "buttonNext");
+                Assert.All(Ui.Manager(form).Combination.TestCases, tc => Assert.Equal(2, tc.Options.Count));
             }
         }
 

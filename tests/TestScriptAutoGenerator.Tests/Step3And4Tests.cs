@@ -91,6 +91,16 @@ namespace TestScriptAutoGenerator.Tests
             using (var form = StepThreeWithCustomValues("Plain", "Thick"))
             {
                 var page = Ui.Page(form);
+                // Without both markers in order, Next says so and stays at step 3.
+                foreach (var wrong in new[] { "K=[@PAPERKIND][@TCEND]", "[@TCEND]K=[@PAPERKIND][@TCSTART]" })
+                {
+                    var told = false;
+                    Ui.Get<TextBox>(page, "textBoxTcTemplate").Text = wrong;
+                    Ui.WhenOpen<Form>(message => { told = true; message.Close(); }, f => !(f is MainForm));
+                    Ui.Click(page, "buttonNext");
+                    Assert.True(told);
+                    Assert.Same(page, Ui.Page(form));
+                }
                 Ui.Get<TextBox>(page, "textBoxTcTemplate").Text = "[@TCSTART]K=[@PAPERKIND][@TCEND]";
                 Ui.Click(page, "buttonNext");
 

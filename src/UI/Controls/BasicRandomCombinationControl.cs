@@ -141,9 +141,9 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
 
         private void TextBoxNumberRange_TextChanged(object sender, EventArgs e)
         {
-            // The pattern is not anchored, so text such as "a1-2b" also matches; only the parts
-            // either side of the first '-' are parsed.
-            Regex r = new Regex("[0-9]+-[0-9]+");
+            // Only the whole text "digits-digits" is taken, for example "2-3", with at most nine
+            // digits a side so that each number fits an int.
+            Regex r = new Regex("^[0-9]{1,9}-[0-9]{1,9}$");
             if (r.IsMatch(textBoxNumberRange.Text))
             {
                 if (this._combination.TargetOptions[this._currentFeature] != null)
@@ -154,9 +154,14 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
                 }
 
                 string[] numberSplit = this.textBoxNumberRange.Text.Split('-');
-                // A number too large for int makes int.Parse throw here.
                 int min = int.Parse(numberSplit[0]);
                 int max = int.Parse(numberSplit[1]);
+                // A reversed range such as "5-2" holds no number to draw, so the feature is left
+                // with no range.
+                if (min > max)
+                {
+                    return;
+                }
                 
                 // A range is stored as a single synthetic option carrying the min and max, e.g.
                 // "2-3" gives NumberRange (2, 3) and the name "Number Range (2-3)".

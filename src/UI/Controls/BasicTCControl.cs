@@ -181,13 +181,18 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             {
                 buttonSelectall.Text = "Unselect All";
             }
+            else
+            {
+                buttonSelectall.Text = "Select All";
+            }
         }
 
         private void TextBoxNumberRange_TextChanged(object sender, EventArgs e)
         {
-            Regex regex = new Regex(@"^[0-9]+-[0-9]+$");
-            // Only input of the form "digits-digits" is taken, for example "2-3"; anything else
-            // leaves the stored options untouched.
+            Regex regex = new Regex(@"^[0-9]{1,9}-[0-9]{1,9}$");
+            // Only input of the form "digits-digits" is taken, for example "2-3", with at most
+            // nine digits a side so that each number fits an int; anything else leaves the stored
+            // options untouched.
             if (regex.IsMatch(textBoxNumberRange.Text))
             {
                 //It has Range.

@@ -87,8 +87,12 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             // Uses ParentForm, so the control must be hosted on a form before Load is pressed.
             SuspendDrawing(ParentForm);
             var driverName = comboBoxPrintQueue.Text;
-            // A reload replaces the whole available list. Features already moved to the selected
-            // list stay there.
+            // A reload replaces the whole available list, and the old cards are disposed.
+            // Features already moved to the selected list stay there.
+            foreach (Control card in flowLayoutPanelAll.Controls.Cast<Control>().ToList())
+            {
+                card.Dispose();
+            }
             flowLayoutPanelAll.Controls.Clear();
 
             // The preferences window is opened before the driver window is looked up by name.
@@ -105,35 +109,40 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             waitingThread.SetApartmentState(ApartmentState.STA);
             waitingThread.Start();
 
-            var printCapability = PCXmlConvert.CreatePrintCapabilitesFromXML(PrinterQueueUtils.GetPrinterCapability(driverName));
-
-            // Stored before the loop so the custom-feature dialog and later steps use these
-            // capabilities.
-            _controlManager.PrintCapabilities = printCapability;
-
-            // A feature is listed only if its selection type is known and it has at least one
-            // option. All other features are never shown.
-            foreach (FeatureElement feature in printCapability.GetFeatureList())
+            try
             {
-                feature.SetSelectionType(hallasanController.GetSelectionType(feature));
-                if (!feature.SelectionType.Equals(SelectionType.UnKnown))
+                var printCapability = PCXmlConvert.CreatePrintCapabilitesFromXML(PrinterQueueUtils.GetPrinterCapability(driverName));
+
+                // Stored before the loop so the custom-feature dialog and later steps use these
+                // capabilities.
+                _controlManager.PrintCapabilities = printCapability;
+
+                // A feature is listed only if its selection type is known and it has at least one
+                // option. All other features are never shown.
+                foreach (FeatureElement feature in printCapability.GetFeatureList())
                 {
-                    if (feature.GetAvailableOptions().Count > 0)
+                    feature.SetSelectionType(hallasanController.GetSelectionType(feature));
+                    if (!feature.SelectionType.Equals(SelectionType.UnKnown))
                     {
-                        var printFeatureControl = new PrintFeatureControl(feature);
-                        flowLayoutPanelAll.Controls.Add(printFeatureControl);
-                        printFeatureControl.Click += PrintFeatureControl_Click_On_AllList;
+                        if (feature.GetAvailableOptions().Count > 0)
+                        {
+                            var printFeatureControl = new PrintFeatureControl(feature);
+                            flowLayoutPanelAll.Controls.Add(printFeatureControl);
+                            printFeatureControl.Click += PrintFeatureControl_Click_On_AllList;
+                        }
                     }
                 }
             }
+            finally
+            {
+                // The driver window is closed only after the selection type of every feature has
+                // been read, or when reading fails.
+                hallasanController.Close();
+                // close waiting Dialog
+                waitingThread.Abort();
 
-            // The driver window is closed only after the selection type of every feature has been
-            // read.
-            hallasanController.Close();
-            // close waiting Dialog
-            waitingThread.Abort();
-
-            ResumeDrawing(ParentForm);
+                ResumeDrawing(ParentForm);
+            }
         }
 
         /// <summary>

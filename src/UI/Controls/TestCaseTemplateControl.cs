@@ -65,6 +65,13 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             int tcStart = template.IndexOf("[@TCSTART]") + "[@TCSTART]".Length;
             int tcEnd = template.IndexOf("[@TCEND]");
 
+            // The test case part lies between the markers, so both must be there, in that order.
+            if (tcStart < "[@TCSTART]".Length || tcEnd < tcStart)
+            {
+                MessageBox.Show("Put [@TCSTART] and, after it, [@TCEND] around the test case part of the template.", ParentForm.Text);
+                return;
+            }
+
             string testCaseTemplate = template.Substring(tcStart, tcEnd - tcStart);
             template = template.Replace("[@TCSTART]" + testCaseTemplate + "[@TCEND]", "[@GENERATED@]");
             string gen = string.Empty;
