@@ -2,7 +2,6 @@ using IXVEVO.CALLEMEX.Tools.Analyzer;
 using IXVEVO.CALLEMEX.Tools.Models;
 using IXVEVO.CALLEMEX.Tools.WindowAutomation;
 using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -86,11 +85,6 @@ namespace TestScriptAutoGenerator.Tests
         [InlineData("Option.Second", "SelectionItem", false, SelectionType.UnKnown)]
         public void SelectionTypeIsReadFromThePreferencesWindow(string automationId, string patterns, bool offscreen, SelectionType expected)
         {
-            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(Path.Combine(folder, "Probe Queue"));
-            File.WriteAllText(Path.Combine(folder, "Probe Queue", "Preferences.xml"), string.Format(
-                @"<Window><Control AutomationId=""{0}"" Patterns=""{1}"" IsOffscreen=""{2}"" /><Control AutomationId=""App.CANCEL"" Patterns=""Invoke"" /></Window>",
-                automationId, patterns, offscreen.ToString().ToLower()));
             var feature = new FeatureElement("F", null);
             feature.UpdateInfo();
             foreach (var name in new[] { "First", "Second" })
@@ -100,19 +94,15 @@ namespace TestScriptAutoGenerator.Tests
                 feature.AddChild(option);
             }
 
-            Environment.SetEnvironmentVariable("PRINT_QUEUES_DIR", folder);
-            try
+            Ui.WithQueue("Probe Queue", string.Format(
+                @"<Window><Control AutomationId=""{0}"" Patterns=""{1}"" IsOffscreen=""{2}"" /><Control AutomationId=""App.CANCEL"" Patterns=""Invoke"" /></Window>",
+                automationId, patterns, offscreen.ToString().ToLower()), () =>
             {
                 var controller = new HallasanController();
                 Assert.NotNull(controller.GetDriverWindow("Probe Queue"));
                 Assert.Equal(expected, controller.GetSelectionType(feature));
                 controller.Close();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PRINT_QUEUES_DIR", null);
-                Directory.Delete(folder, true);
-            }
+            });
         }
     }
 }

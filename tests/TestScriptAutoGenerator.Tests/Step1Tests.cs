@@ -3,7 +3,6 @@ using IXVEVO.CALLEMEX.Tools.UI;
 using IXVEVO.CALLEMEX.Tools.UI.Controls;
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -51,21 +50,12 @@ namespace TestScriptAutoGenerator.Tests
 
                 // A queue whose capabilities can't be read fails the Load, and the wait dialog
                 // still goes.
-                var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-                Directory.CreateDirectory(Path.Combine(folder, "Gone Queue"));
-                File.WriteAllText(Path.Combine(folder, "Gone Queue", "Preferences.xml"), @"<Window><Control AutomationId=""App.CANCEL"" Patterns=""Invoke"" /></Window>");
-                Environment.SetEnvironmentVariable("PRINT_QUEUES_DIR", folder);
-                try
+                Ui.WithQueue("Gone Queue", @"<Window><Control AutomationId=""App.CANCEL"" Patterns=""Invoke"" /></Window>", () =>
                 {
                     Assert.ThrowsAny<Exception>(() => Ui.Load(form, "Gone Queue"));
                     Thread.Sleep(1000);
                     WaitingFormIsGone();
-                }
-                finally
-                {
-                    Environment.SetEnvironmentVariable("PRINT_QUEUES_DIR", null);
-                    Directory.Delete(folder, true);
-                }
+                });
             }
         }
 

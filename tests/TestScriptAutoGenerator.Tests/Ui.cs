@@ -2,6 +2,7 @@ using IXVEVO.CALLEMEX.Tools.UI;
 using IXVEVO.CALLEMEX.Tools.UI.Controls;
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -107,6 +108,27 @@ namespace TestScriptAutoGenerator.Tests
                 Click(dialog, "buttonOK");
             });
             Click(Page(form), "buttonAddCustom");
+        }
+
+        /// <summary>
+        /// Runs the action with PRINT_QUEUES_DIR at a new printers folder that holds one queue with
+        /// the given Preferences.xml, and removes the folder afterwards.
+        /// </summary>
+        public static void WithQueue(string queue, string preferences, Action action)
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Path.Combine(folder, queue));
+            File.WriteAllText(Path.Combine(folder, queue, "Preferences.xml"), preferences);
+            Environment.SetEnvironmentVariable("PRINT_QUEUES_DIR", folder);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PRINT_QUEUES_DIR", null);
+                Directory.Delete(folder, true);
+            }
         }
 
         /// <summary>
