@@ -12,7 +12,7 @@ namespace IXVEVO.CALLEMEX.Tools.Analyzer
     {
         static PrintCapabilities pc;
 
-        public static PrintCapabilities CreatePrintCapabilitesFromXML(string xml)
+        public static PrintCapabilities CreatePrintCapabilitiesFromXML(string xml)
         {
             pc = new PrintCapabilities();
             pc.Name = "Print Capability";

@@ -59,7 +59,7 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
             }
         }
 
-        public Dictionary<string, string> GetVarialbes()
+        public Dictionary<string, string> GetVariables()
         {
             Dictionary<string, string> values = new Dictionary<string, string>();
             // Features flagged IsCustom are cast to UserCustomFeatureElement; a flagged feature of

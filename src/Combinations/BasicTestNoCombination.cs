@@ -64,7 +64,7 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
         /// Adds each custom feature's variable name to the shared variables; custom keys come
         /// first, and a key in both keeps the custom feature's description.
         /// </summary>
-        public Dictionary<string, string> GetVarialbes()
+        public Dictionary<string, string> GetVariables()
         {
             var exvars = new Dictionary<string, string>();
             foreach (var custom in TargetOptions.Keys.Where(f => f.IsCustom).Cast<UserCustomFeatureElement>().ToList())

@@ -13,7 +13,7 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
         /// <summary>
         /// Returns the merged variable names with descriptions and stores them as the shared set.
         /// </summary>
-        Dictionary<string, string> GetVarialbes();
+        Dictionary<string, string> GetVariables();
 
         void GenerateCombination();
 

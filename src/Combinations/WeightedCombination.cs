@@ -43,7 +43,7 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
 
         }
 
-        public Dictionary<string, string> GetVarialbes()
+        public Dictionary<string, string> GetVariables()
         {
             var exvars = new Dictionary<string, string>();
             foreach (var custom in TargetOptions.Keys.Where(f => f.IsCustom).Cast<UserCustomFeatureElement>().ToList())

@@ -32,7 +32,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI
             this.menuStripMain = new System.Windows.Forms.MenuStrip();
             this.generationTypeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.basicTCGenerationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.basicRandomCombinaitionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.basicRandomCombinationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.weightedCombinationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.actionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.resetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -55,7 +55,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI
             // 
             this.generationTypeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.basicTCGenerationToolStripMenuItem,
-            this.basicRandomCombinaitionToolStripMenuItem,
+            this.basicRandomCombinationToolStripMenuItem,
             this.weightedCombinationToolStripMenuItem});
             this.generationTypeToolStripMenuItem.Name = "generationTypeToolStripMenuItem";
             this.generationTypeToolStripMenuItem.Size = new System.Drawing.Size(106, 20);
@@ -71,14 +71,14 @@ namespace IXVEVO.CALLEMEX.Tools.UI
             this.basicTCGenerationToolStripMenuItem.Text = "Basic TC Generation";
             this.basicTCGenerationToolStripMenuItem.Click += new System.EventHandler(this.GenerationTypeMenuSubToolStripMenuItem_Click);
             // 
-            // basicRandomCombinaitionToolStripMenuItem
+            // basicRandomCombinationToolStripMenuItem
             // 
-            this.basicRandomCombinaitionToolStripMenuItem.CheckOnClick = true;
-            this.basicRandomCombinaitionToolStripMenuItem.Name = "basicRandomCombinaitionToolStripMenuItem";
-            this.basicRandomCombinaitionToolStripMenuItem.Size = new System.Drawing.Size(224, 22);
-            this.basicRandomCombinaitionToolStripMenuItem.Tag = "BasicRandom";
-            this.basicRandomCombinaitionToolStripMenuItem.Text = "Basic Random Combination";
-            this.basicRandomCombinaitionToolStripMenuItem.Click += new System.EventHandler(this.GenerationTypeMenuSubToolStripMenuItem_Click);
+            this.basicRandomCombinationToolStripMenuItem.CheckOnClick = true;
+            this.basicRandomCombinationToolStripMenuItem.Name = "basicRandomCombinationToolStripMenuItem";
+            this.basicRandomCombinationToolStripMenuItem.Size = new System.Drawing.Size(224, 22);
+            this.basicRandomCombinationToolStripMenuItem.Tag = "BasicRandom";
+            this.basicRandomCombinationToolStripMenuItem.Text = "Basic Random Combination";
+            this.basicRandomCombinationToolStripMenuItem.Click += new System.EventHandler(this.GenerationTypeMenuSubToolStripMenuItem_Click);
             // 
             // weightedCombinationToolStripMenuItem
             // 
@@ -135,7 +135,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI
 
         private System.Windows.Forms.MenuStrip menuStripMain;
         private System.Windows.Forms.ToolStripMenuItem generationTypeToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem basicRandomCombinaitionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem basicRandomCombinationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem weightedCombinationToolStripMenuItem;
         private System.Windows.Forms.Panel panelContainer;
         private System.Windows.Forms.ToolStripMenuItem basicTCGenerationToolStripMenuItem;

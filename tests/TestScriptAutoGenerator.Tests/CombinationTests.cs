@@ -144,7 +144,7 @@ namespace TestScriptAutoGenerator.Tests
             foreach (var combination in combinations)
             {
                 new CombinationTC(1);
-                var variables = combination.GetVarialbes();
+                var variables = combination.GetVariables();
                 Assert.Equal(new[] { "[@PAPERKIND]", "[@DESCRIPTION]", "[@OPTIONSETTING]", "[@TCNUMBER]" }, variables.Keys);
                 Assert.Equal("Paper Kind", variables["[@PAPERKIND]"]);
                 Assert.Equal("Note", variables["[@DESCRIPTION]"]);
@@ -153,7 +153,7 @@ namespace TestScriptAutoGenerator.Tests
 
             // In a program that has made no case yet, the variables still merge.
             var fresh = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
-            fresh.DoCallBack(() => Assert.Empty(new BasicTestNoCombination().GetVarialbes()));
+            fresh.DoCallBack(() => Assert.Empty(new BasicTestNoCombination().GetVariables()));
             AppDomain.Unload(fresh);
         }
     }

@@ -29,7 +29,7 @@ namespace TestScriptAutoGenerator.Tests
         [Fact]
         public void ConvertStripsPrefixesAndTakesJobCopiesAsAFeature()
         {
-            var pc = PCXmlConvert.CreatePrintCapabilitesFromXML(Capabilities);
+            var pc = PCXmlConvert.CreatePrintCapabilitiesFromXML(Capabilities);
 
             var features = pc.GetFeatureList().Cast<FeatureElement>().ToList();
             Assert.Equal(new[] { "PageMediaSize", "JobCopiesAllDocuments" }, features.Select(f => f.Name));
@@ -44,7 +44,7 @@ namespace TestScriptAutoGenerator.Tests
         [Fact]
         public void SelectionTypeShapesTheOptions()
         {
-            var pc = PCXmlConvert.CreatePrintCapabilitesFromXML(Capabilities);
+            var pc = PCXmlConvert.CreatePrintCapabilitiesFromXML(Capabilities);
             var paper = (FeatureElement)pc.GetFeatureList()[0];
             var copies = (FeatureElement)pc.GetFeatureList()[1];
             var name = new FeatureElement("DocumentName", pc);

@@ -33,7 +33,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             this.groupBoxGlobalOption = new System.Windows.Forms.GroupBox();
             this.label2 = new System.Windows.Forms.Label();
             this.numericUpDownCount = new System.Windows.Forms.NumericUpDown();
-            this.labelSeletedFeature = new System.Windows.Forms.Label();
+            this.labelSelectedFeature = new System.Windows.Forms.Label();
             this.checkedListBoxOptions = new System.Windows.Forms.CheckedListBox();
             this.buttonPrevious = new System.Windows.Forms.Button();
             this.panelOptionSetting.SuspendLayout();
@@ -82,7 +82,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             this.panelOptionSetting.Controls.Add(this.buttonSelectall);
             this.panelOptionSetting.Controls.Add(this.panelRangeCombination);
             this.panelOptionSetting.Controls.Add(this.groupBoxGlobalOption);
-            this.panelOptionSetting.Controls.Add(this.labelSeletedFeature);
+            this.panelOptionSetting.Controls.Add(this.labelSelectedFeature);
             this.panelOptionSetting.Controls.Add(this.checkedListBoxOptions);
             this.panelOptionSetting.Location = new System.Drawing.Point(453, 67);
             this.panelOptionSetting.Name = "panelOptionSetting";
@@ -159,16 +159,16 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             0});
             this.numericUpDownCount.ValueChanged += new System.EventHandler(this.NumericUpDownCount_ValueChanged);
             // 
-            // labelSeletedFeature
+            // labelSelectedFeature
             // 
-            this.labelSeletedFeature.AutoSize = true;
-            this.labelSeletedFeature.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelSeletedFeature.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(75)))), ((int)(((byte)(139)))));
-            this.labelSeletedFeature.Location = new System.Drawing.Point(3, 19);
-            this.labelSeletedFeature.Name = "labelSeletedFeature";
-            this.labelSeletedFeature.Size = new System.Drawing.Size(61, 16);
-            this.labelSeletedFeature.TabIndex = 1;
-            this.labelSeletedFeature.Text = "Options";
+            this.labelSelectedFeature.AutoSize = true;
+            this.labelSelectedFeature.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelSelectedFeature.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(75)))), ((int)(((byte)(139)))));
+            this.labelSelectedFeature.Location = new System.Drawing.Point(3, 19);
+            this.labelSelectedFeature.Name = "labelSelectedFeature";
+            this.labelSelectedFeature.Size = new System.Drawing.Size(61, 16);
+            this.labelSelectedFeature.TabIndex = 1;
+            this.labelSelectedFeature.Text = "Options";
             // 
             // checkedListBoxOptions
             // 
@@ -220,7 +220,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelFeature;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Panel panelOptionSetting;
-        private System.Windows.Forms.Label labelSeletedFeature;
+        private System.Windows.Forms.Label labelSelectedFeature;
         private System.Windows.Forms.CheckedListBox checkedListBoxOptions;
         private System.Windows.Forms.GroupBox groupBoxGlobalOption;
         private System.Windows.Forms.Label label2;

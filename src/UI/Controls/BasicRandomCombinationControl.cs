@@ -73,7 +73,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             PrintFeatureControl clicked = (PrintFeatureControl)sender;
 
             this._currentFeature = clicked.PrintFeature;
-            this.labelSeletedFeature.Text = this._currentFeature.DisplayName + " (" + this._currentFeature.Name + ")";
+            this.labelSelectedFeature.Text = this._currentFeature.DisplayName + " (" + this._currentFeature.Name + ")";
                         
             // Text features take a min-max range, not a list of options, so only the range panel
             // is shown.

@@ -23,7 +23,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             this.panelRangeCombination = new System.Windows.Forms.Panel();
             this.labelRangeDescription = new System.Windows.Forms.Label();
             this.textBoxNumberRange = new System.Windows.Forms.TextBox();
-            this.labelSeletedFeature = new System.Windows.Forms.Label();
+            this.labelSelectedFeature = new System.Windows.Forms.Label();
             this.checkedListBoxOptions = new System.Windows.Forms.CheckedListBox();
             this.buttonPrevious = new System.Windows.Forms.Button();
             this.labelTCToGenerate2 = new System.Windows.Forms.Label();
@@ -72,7 +72,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             this.panelOptionSetting.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelOptionSetting.Controls.Add(this.buttonSelectall);
             this.panelOptionSetting.Controls.Add(this.panelRangeCombination);
-            this.panelOptionSetting.Controls.Add(this.labelSeletedFeature);
+            this.panelOptionSetting.Controls.Add(this.labelSelectedFeature);
             this.panelOptionSetting.Controls.Add(this.checkedListBoxOptions);
             this.panelOptionSetting.Location = new System.Drawing.Point(453, 67);
             this.panelOptionSetting.Name = "panelOptionSetting";
@@ -116,16 +116,16 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             this.textBoxNumberRange.TabIndex = 0;
             this.textBoxNumberRange.TextChanged += new System.EventHandler(this.TextBoxNumberRange_TextChanged);
             // 
-            // labelSeletedFeature
+            // labelSelectedFeature
             // 
-            this.labelSeletedFeature.AutoSize = true;
-            this.labelSeletedFeature.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            this.labelSeletedFeature.ForeColor = System.Drawing.Color.FromArgb(95, 75, 139);
-            this.labelSeletedFeature.Location = new System.Drawing.Point(3, 19);
-            this.labelSeletedFeature.Name = "labelSeletedFeature";
-            this.labelSeletedFeature.Size = new System.Drawing.Size(61, 16);
-            this.labelSeletedFeature.TabIndex = 1;
-            this.labelSeletedFeature.Text = "Options";
+            this.labelSelectedFeature.AutoSize = true;
+            this.labelSelectedFeature.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.labelSelectedFeature.ForeColor = System.Drawing.Color.FromArgb(95, 75, 139);
+            this.labelSelectedFeature.Location = new System.Drawing.Point(3, 19);
+            this.labelSelectedFeature.Name = "labelSelectedFeature";
+            this.labelSelectedFeature.Size = new System.Drawing.Size(61, 16);
+            this.labelSelectedFeature.TabIndex = 1;
+            this.labelSelectedFeature.Text = "Options";
             // 
             // checkedListBoxOptions
             // 
@@ -207,7 +207,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanelFeature;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Panel panelOptionSetting;
-        private System.Windows.Forms.Label labelSeletedFeature;
+        private System.Windows.Forms.Label labelSelectedFeature;
         private System.Windows.Forms.CheckedListBox checkedListBoxOptions;
         private System.Windows.Forms.Button buttonPrevious;
         private System.Windows.Forms.Panel panelRangeCombination;

@@ -83,7 +83,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             PrintFeatureControl selectedItem = (PrintFeatureControl)sender;
             _currentFeatureControl = selectedItem;
             _currentFeature = selectedItem.PrintFeature;
-            labelSeletedFeature.Text = _currentFeature.DisplayName + " (" + _currentFeature.Name + ")";
+            labelSelectedFeature.Text = _currentFeature.DisplayName + " (" + _currentFeature.Name + ")";
             buttonSelectall.Text = "Select All";
 
             // Emptied first, so that Select All on a text feature finds no options of the feature

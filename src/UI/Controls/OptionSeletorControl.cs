@@ -111,7 +111,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
 
             try
             {
-                var printCapability = PCXmlConvert.CreatePrintCapabilitesFromXML(PrinterQueueUtils.GetPrinterCapability(driverName));
+                var printCapability = PCXmlConvert.CreatePrintCapabilitiesFromXML(PrinterQueueUtils.GetPrinterCapability(driverName));
 
                 // Stored before the loop so the custom-feature dialog and later steps use these
                 // capabilities.

@@ -24,7 +24,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
         {
             _manager = manager;
 
-            Dictionary<string, string> vars = _manager.Combination.GetVarialbes();
+            Dictionary<string, string> vars = _manager.Combination.GetVariables();
 
             this.flowLayoutPanelVariables.Controls.Clear();
 

@@ -69,7 +69,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
         {
             var featureControl = (PrintFeatureControl)sender;
             _currentFeature = featureControl.PrintFeature;
-            this.labelSeletedFeature.Text = string.Format("{0} ({1})", _currentFeature.DisplayName, _currentFeature.Name);
+            this.labelSelectedFeature.Text = string.Format("{0} ({1})", _currentFeature.DisplayName, _currentFeature.Name);
             flowLayoutPanelWeighted.Controls.Clear();
             // Only text features can take user-added options, so the add button is shown for them
             // alone.
