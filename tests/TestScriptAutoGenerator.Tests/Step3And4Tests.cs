@@ -105,7 +105,7 @@ namespace TestScriptAutoGenerator.Tests
                 Ui.Click(page, "buttonNext");
 
                 Ui.AnswerFileDialog(path);
-                Ui.Click(Ui.Page(form), "buttonNext");
+                Ui.Click(Ui.Page(form), "buttonSave");
 
                 Assert.Equal(NL + NL + "K=Plain" + NL + NL + "K=Thick", File.ReadAllText(path));
                 File.Delete(path);

@@ -14,7 +14,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
         private ControlManager _manager;
 
         private IContainer components;
-        private Button buttonNext;
+        private Button buttonSave;
         private TextBox textBoxScript;
         private Button buttonPrevious;
 
@@ -68,24 +68,24 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
 
         private void InitializeComponent()
         {
-            this.buttonNext = new Button();
+            this.buttonSave = new Button();
             this.textBoxScript = new TextBox();
             this.buttonPrevious = new Button();
             this.SuspendLayout();
             // 
-            // buttonNext
+            // buttonSave
             // 
-            this.buttonNext.BackColor = Color.FromArgb(95, 75, 139);
-            this.buttonNext.FlatStyle = FlatStyle.Flat;
-            this.buttonNext.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.buttonNext.ForeColor = Color.FromArgb(240, 238, 233);
-            this.buttonNext.Location = new Point(901, 692);
-            this.buttonNext.Name = "buttonNext";
-            this.buttonNext.Size = new Size(104, 34);
-            this.buttonNext.TabIndex = 3;
-            this.buttonNext.Text = "Save";
-            this.buttonNext.UseVisualStyleBackColor = false;
-            this.buttonNext.Click += new EventHandler(this.ButtonSave_Click);
+            this.buttonSave.BackColor = Color.FromArgb(95, 75, 139);
+            this.buttonSave.FlatStyle = FlatStyle.Flat;
+            this.buttonSave.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.buttonSave.ForeColor = Color.FromArgb(240, 238, 233);
+            this.buttonSave.Location = new Point(901, 692);
+            this.buttonSave.Name = "buttonSave";
+            this.buttonSave.Size = new Size(104, 34);
+            this.buttonSave.TabIndex = 3;
+            this.buttonSave.Text = "Save";
+            this.buttonSave.UseVisualStyleBackColor = false;
+            this.buttonSave.Click += new EventHandler(this.ButtonSave_Click);
             // 
             // textBoxScript
             // 
@@ -116,7 +116,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.buttonPrevious);
             this.Controls.Add(this.textBoxScript);
-            this.Controls.Add(this.buttonNext);
+            this.Controls.Add(this.buttonSave);
             this.Name = "TestScriptResultControl";
             this.Size = new Size(1008, 729);
             this.ResumeLayout(false);
