@@ -45,7 +45,7 @@ namespace IXVEVO.CALLEMEX.Tools.Analyzer
         {
             string type = node.Name.Replace("psf:", "");
 
-            string name = node.Attributes?["name"]?.Value.ToString() ?? string.Empty;
+            string name = node.Attributes?["name"]?.Value ?? string.Empty;
             // Drops the namespace prefix, so "psk:JobDuplex" becomes "JobDuplex".
             name = name.Split(':').Last();
 
@@ -69,7 +69,7 @@ namespace IXVEVO.CALLEMEX.Tools.Analyzer
                     element = new PropertyElement(name, parent);
                     break;
                 case "Value":
-                    string valuetype = node.Attributes["xsi:type"]?.Value.ToString() ?? string.Empty;
+                    string valuetype = node.Attributes["xsi:type"]?.Value ?? string.Empty;
                     valuetype = valuetype.Split(':').Last();
                     // A QName value keeps only the part after the last colon, so prefixed names
                     // lose their prefix; other values are kept whole.

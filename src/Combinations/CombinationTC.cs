@@ -108,7 +108,7 @@ namespace IXVEVO.CALLEMEX.Tools.Combinations
                         + option.AutomationID + ")";
                 default:
                     return "Hallasan.Set Option Value ("
-                        + ((FeatureElement)option.parent).AutomationID + ","
+                        + fe.AutomationID + ","
                         + option.AutomationID + ")";
 
             }

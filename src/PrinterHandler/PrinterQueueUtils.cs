@@ -46,7 +46,7 @@ namespace IXVEVO.CALLEMEX.Tools.PrinterHandler
         {
             // The print UI call blocks while its dialog is open, so it runs on a worker task and
             // is not awaited.
-            Task task1 = Task.Run(() =>
+            Task.Run(() =>
             {
                 PrintUIEntry(IntPtr.Zero, IntPtr.Zero, $"/e /n \"{printerName}\"", 0);
             });

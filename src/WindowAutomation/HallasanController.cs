@@ -80,7 +80,6 @@ namespace IXVEVO.CALLEMEX.Tools.WindowAutomation
             var con = new AndCondition(controlTypeCon, nameCon);
             try
             {
-                var rootEle = AutomationElement.RootElement;
                 // Searches the whole desktop subtree for a window with this exact name, waiting up
                 // to 10 seconds for it to appear.
                 var windowEle = SelectElement(
@@ -112,11 +111,10 @@ namespace IXVEVO.CALLEMEX.Tools.WindowAutomation
         /// </summary>
         public SelectionType GetSelectionType(FeatureElement feature)
         {
-            string autoID = feature.AutomationID;
             // With no driver window found, nothing is found and the type is UnKnown.
             var ele = HallasanAE?.FindFirst(TreeScope.Descendants,
                   new PropertyCondition(System.Windows.Automation.AutomationElement.AutomationIdProperty,
-                  autoID));
+                  feature.AutomationID));
 
             // When the feature's own id is not in the window, the type is inferred from its first
             // option's control instead.
@@ -128,13 +126,12 @@ namespace IXVEVO.CALLEMEX.Tools.WindowAutomation
                     // Takes the first child whose Type is "Option"; if there is none,
                     // FirstOrDefault yields null and reading AutomationID throws, which the catch
                     // turns into UnKnown.
-                    var firstOption = feature.GetChildren().Where(c => c.Type.Equals("Option")).Cast<OptionElement>().FirstOrDefault().AutomationID;
-                    if (firstOption == null)
+                    var firstOptionID = feature.GetChildren().Where(c => c.Type.Equals("Option")).Cast<OptionElement>().FirstOrDefault().AutomationID;
+                    if (firstOptionID == null)
                     {
-                        firstOption = string.Empty;
+                        firstOptionID = string.Empty;
                     }
 
-                    var firstOptionID = firstOption;
                     ele = HallasanAE.FindFirst(TreeScope.Descendants,
                       new PropertyCondition(System.Windows.Automation.AutomationElement.AutomationIdProperty,
                       firstOptionID));

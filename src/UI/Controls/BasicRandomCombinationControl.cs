@@ -62,8 +62,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
                 // selections when the manager is set again.
                 if (!_combination.TargetOptions.ContainsKey(feature))
                 {
-                    List<OptionElement> optionElemnet = new List<OptionElement>();
-                    this._combination.TargetOptions[feature] = optionElemnet;
+                    this._combination.TargetOptions[feature] = new List<OptionElement>();
                 }
             }
         }

@@ -56,8 +56,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
                 // feature seen before shows its earlier count.
                 if (!_combination.TargetOptions.ContainsKey(f))
                 {
-                    List<OptionElement> options = new List<OptionElement>();
-                    _combination.TargetOptions[f] = options;
+                    _combination.TargetOptions[f] = new List<OptionElement>();
                 }
                 tmp.ChangeCount(_combination.TargetOptions[f].Count);
                 UpdateTotalCount();

@@ -208,7 +208,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
                 // one click moves them to the available list.
                 if (userCustomFeatureInputForm.DialogResult.Equals(DialogResult.OK))
                 {
-                    var printFeatureControl = new PrintFeatureControl((FeatureElement)userCustomFeatureInputForm.CustomFeatureElement);
+                    var printFeatureControl = new PrintFeatureControl(userCustomFeatureInputForm.CustomFeatureElement);
                     flowLayoutPanelSelected.Controls.Add(printFeatureControl);
                     printFeatureControl.Click += PrintFeatureControl_Click_On_SelectedList;
                 }

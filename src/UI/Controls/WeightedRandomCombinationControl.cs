@@ -57,8 +57,7 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
                 // present keep their weights when the manager is set again.
                 if (!_combination.TargetOptions.ContainsKey(feature))
                 {
-                    List<WeightedCombination.WeightedOption> col = new List<WeightedCombination.WeightedOption>();
-                    _combination.TargetOptions[feature] = col;
+                    _combination.TargetOptions[feature] = new List<WeightedCombination.WeightedOption>();
                 }
             }
         }
