@@ -214,12 +214,12 @@ namespace IXVEVO.CALLEMEX.Tools.Models
             {
                 // Both getters read only the first Value child and return null when the property
                 // has none.
-                var VALUE = (ValueElement)this.children.Where(c => c.Type.Equals("Value")).FirstOrDefault();
-                if (VALUE == null)
+                var valueElement = (ValueElement)this.children.Where(c => c.Type.Equals("Value")).FirstOrDefault();
+                if (valueElement == null)
                 {
                     return null;
                 }
-                return VALUE.ValueType;
+                return valueElement.ValueType;
             }
         }
 
@@ -227,12 +227,12 @@ namespace IXVEVO.CALLEMEX.Tools.Models
         {
             get
             {
-                var VALUE = (ValueElement)this.children.Where(c => c.Type.Equals("Value")).FirstOrDefault();
-                if (VALUE == null)
+                var valueElement = (ValueElement)this.children.Where(c => c.Type.Equals("Value")).FirstOrDefault();
+                if (valueElement == null)
                 {
                     return null;
                 }
-                return VALUE.Value;
+                return valueElement.Value;
             }
         }
 

@@ -163,10 +163,10 @@ namespace IXVEVO.CALLEMEX.Tools.WindowAutomation
             try
             {
                 var rec = (Rect)ele.GetCurrentPropertyValue(AutomationElement.BoundingRectangleProperty);
-                var aval = (bool)ele.GetCurrentPropertyValue(AutomationElement.IsOffscreenProperty);
+                var offscreen = (bool)ele.GetCurrentPropertyValue(AutomationElement.IsOffscreenProperty);
                 // Hidden or off-screen controls are reported as UnKnown rather than by their
                 // patterns.
-                if (rec.Equals(new Rect(0, 0, 0d, 0d)) | aval)
+                if (rec.Equals(new Rect(0, 0, 0d, 0d)) | offscreen)
                 {
                     return SelectionType.UnKnown;
                 }

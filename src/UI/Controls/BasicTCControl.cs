@@ -49,16 +49,16 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             foreach (FeatureElement f in _controlManager.SelectedFeature)
             {
 
-                PrintFeatureControl tmp = new PrintFeatureControl(f, true);
-                flowLayoutPanelFeature.Controls.Add(tmp);
-                tmp.Click += PrintFeatureControl_Click;
+                PrintFeatureControl featureControl = new PrintFeatureControl(f, true);
+                flowLayoutPanelFeature.Controls.Add(featureControl);
+                featureControl.Click += PrintFeatureControl_Click;
                 // The feature list is rebuilt on every call, but stored selections are kept, so a
                 // feature seen before shows its earlier count.
                 if (!_combination.TargetOptions.ContainsKey(f))
                 {
                     _combination.TargetOptions[f] = new List<OptionElement>();
                 }
-                tmp.ChangeCount(_combination.TargetOptions[f].Count);
+                featureControl.ChangeCount(_combination.TargetOptions[f].Count);
                 UpdateTotalCount();
             }
             
@@ -115,10 +115,10 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
                 {
                     continue;
                 }
-                OptionElement temp = _combination.TargetOptions[_currentFeature].Where(c => c.DisplayName.Equals(option)).FirstOrDefault();
+                OptionElement selectedOption = _combination.TargetOptions[_currentFeature].Where(c => c.DisplayName.Equals(option)).FirstOrDefault();
 
                 bool isSelected = false;
-                if (temp != null)
+                if (selectedOption != null)
                 {
                     isSelected = true;
                 }
@@ -130,13 +130,13 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
 
             // The button reads "Unselect All" only when every item is checked; an empty list also
             // counts as all checked.
-            bool b = true;
+            bool allChecked = true;
             for(int i=0; i<checkedListBoxOptions.Items.Count; i++)
             {
-                b &= checkedListBoxOptions.GetItemChecked(i);
+                allChecked &= checkedListBoxOptions.GetItemChecked(i);
             }
 
-            if (b)
+            if (allChecked)
             {
                 buttonSelectall.Text = "Unselect All";
             }
@@ -148,19 +148,19 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
             string changed = checkedListBoxOptions.Items[e.Index].ToString();
             // The option is matched by display text, so two options sharing a DisplayName resolve
             // to the first one.
-            OptionElement temp = _currentFeature.children.OfType<OptionElement>().Where(c => c.DisplayName.Equals(changed)).FirstOrDefault();
+            OptionElement option = _currentFeature.children.OfType<OptionElement>().Where(c => c.DisplayName.Equals(changed)).FirstOrDefault();
 
             
 
             if (e.NewValue.Equals(CheckState.Checked))
             {
-                _combination.TargetOptions[_currentFeature].Add(temp);
+                _combination.TargetOptions[_currentFeature].Add(option);
             }
             else
             {
-                if (_combination.TargetOptions[_currentFeature].Contains(temp))
+                if (_combination.TargetOptions[_currentFeature].Contains(option))
                 {
-                    _combination.TargetOptions[_currentFeature].Remove(temp);
+                    _combination.TargetOptions[_currentFeature].Remove(option);
                 }
             }
 
@@ -168,15 +168,15 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
 
             UpdateTotalCount();
 
-            bool b = true;
+            bool allChecked = true;
             for (int i = 0; i < checkedListBoxOptions.Items.Count; i++)
             {
                 // ItemCheck fires before the list box commits the change, so the clicked item's
                 // new state comes from e.NewValue rather than GetItemChecked.
-                b &= i == e.Index ? e.NewValue == CheckState.Checked : checkedListBoxOptions.GetItemChecked(i);
+                allChecked &= i == e.Index ? e.NewValue == CheckState.Checked : checkedListBoxOptions.GetItemChecked(i);
             }
 
-            if (b)
+            if (allChecked)
             {
                 buttonSelectall.Text = "Unselect All";
             }
@@ -201,14 +201,14 @@ namespace IXVEVO.CALLEMEX.Tools.UI.Controls
                     // options are replaced.
                     _combination.TargetOptions[_currentFeature].Clear();
                 }
-                string[] tmp = textBoxNumberRange.Text.Split('-');
-                int min = Int32.Parse(tmp[0]);
-                int max = Int32.Parse(tmp[1]);
-                OptionElement temp = new OptionElement("Range",_currentFeature);
-                temp.NumberRange = new Tuple<int, int>(min, max);
+                string[] numberSplit = textBoxNumberRange.Text.Split('-');
+                int min = Int32.Parse(numberSplit[0]);
+                int max = Int32.Parse(numberSplit[1]);
+                OptionElement option = new OptionElement("Range",_currentFeature);
+                option.NumberRange = new Tuple<int, int>(min, max);
                 // For "2-3" this gives min 2, max 3 and the label "Number Range (2-3)".
-                temp.DisplayName = string.Format("Number Range ({0}-{1})", min, max);
-                _combination.TargetOptions[_currentFeature].Add(temp);
+                option.DisplayName = string.Format("Number Range ({0}-{1})", min, max);
+                _combination.TargetOptions[_currentFeature].Add(option);
             }
         }
 
